@@ -9,30 +9,38 @@ public class TestyRównań {
         Assert.Equal(-2, r.X1);
         Assert.Equal(2, r.X2);
 
-        r.B = 1;
-        r.C = 1;
+        r.B = 3;
+        Assert.Equal(-4, r.X1);
+        Assert.Equal(1, r.X2);
+
+        r.C = 4;
         Assert.Null(r.X1);
         Assert.Null(r.X2);
         Assert.Equal("Równanie nie ma rozwiązań", r.ToString());
 
-        r.A = 2;
-        r.B = -6;
-        r.C = 4;
-        Assert.Equal(1, r.X1);
-        Assert.Equal(2, r.X2);
+        // X1 takes the minus sign, so with a < 0 it is the larger root.
+        r.A = -1;
+        Assert.Equal(4, r.X1);
+        Assert.Equal(-1, r.X2);
     }
 
     [Fact]
     public void ZespoloneDająParęSprzężonąWspółczynnikiZespoloneOrazNowePoZmianie() {
-        var r = new VelvaTo.RównanieKwadratowe(1, 2, 5);
-        Assert.Equal(new Complex(-1, -2), r.X1);
-        Assert.Equal(new Complex(-1, 2), r.X2);
+        var r = new VelvaTo.RównanieKwadratowe(1, 0, 4);
+        Assert.Equal(new Complex(0, -2), r.X1);
+        Assert.Equal(new Complex(0, 2), r.X2);
 
-        // (x - i)(x - 2i) = x² - 3ix - 2
         r.B = new Complex(0, -3);
+        Assert.Equal(new Complex(0, -1), r.X1);
+        Assert.Equal(new Complex(0, 4), r.X2);
+
         r.C = -2;
         Assert.Equal(Complex.ImaginaryOne, r.X1);
         Assert.Equal(new Complex(0, 2), r.X2);
+
+        r.A = -2;
+        Assert.Equal(new Complex(0, 0.5), r.X1);
+        Assert.Equal(new Complex(0, -2), r.X2);
     }
 
     [Fact]
