@@ -19,7 +19,7 @@ class Program {
         Console.WriteLine(new VelvaTo.RównanieKwadratowe(1, 1, 1));
         Console.WriteLine(new VelvaTo.RównanieKwadratowe(Complex.ImaginaryOne, new Complex(0, 2), Complex.ImaginaryOne));
 
-        const int wynik = 1000000;
+        const int liczba_powtórzeń = 1000000;
         
         RównanieKwadratowe _a = new RównanieKwadratowe(1, 2, 1),
             _b = new RównanieKwadratowe(1, 0, -1),
@@ -28,7 +28,7 @@ class Program {
         // far coarser than that.
         long start_czasu_w_nanosekundach = DateTime.Now.Ticks * 100;
         System.Random r = new Random();
-        for (int i = 0; i < wynik; ++i) {
+        for (int i = 0; i < liczba_powtórzeń; ++i) {
             // The loop only picks one of three prebuilt objects, so the timing measures Random and
             // the switch, not solving.
             RównanieKwadratowe rk = (r.Next() % 3) switch {
