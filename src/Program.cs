@@ -47,8 +47,7 @@ class Program {
         // Arms are tried in order: a == 2 also satisfies the 1..3 range arm, and (null, null) is
         // reached only when no earlier arm matched.
         bool _czy_mozna = (a, b) switch {
-            (double x, double _) when x == 2 => true
-            ,
+            (double x, double _) when x == 2 => true,
             (double x, _) when 1 <= x && x <= 3 => true,
             (_, double y) when y == 20 => true,
             (null, null) => true,
